@@ -89,6 +89,7 @@ public class Admob : MonoBehaviour
         else if (ev.Contains("LOADEDREWARDED"))
         {
             // A rewarded video was successfully loaded.
+            OnRewardAvailable?.Invoke(null, null);
 
        
         }
