@@ -11,7 +11,7 @@ public class Admob : MonoBehaviour
 
     public EvlaRixPromoBanner evlarixPopup;
 
-    private bool isRewardCompleted = false;
+    private bool isRewardCompleted = true;
 
 
 
@@ -29,15 +29,11 @@ public class Admob : MonoBehaviour
     // Use this for initialization
     void Awake()
     {
-        // Only the first instance is kept as Instance; later ones still run Awake and request ads.
+        // Only the first instance is kept as Instance; later ones still request ads in Start.
         if (instance == null)
         {
             instance = this;
         }
-
-        RequestBanner();
-        RequestInterstitial();
-        RequestRewardVideo();
 
     }
 
@@ -62,6 +58,11 @@ public class Admob : MonoBehaviour
         catch (Exception)
         {
         }
+
+        // Requested once the SDK is initialised and sends its events to this object.
+        RequestBanner();
+        RequestInterstitial();
+        RequestRewardVideo();
     }
 
     /**

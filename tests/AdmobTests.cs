@@ -29,16 +29,21 @@ public class AdmobTests
         return output.ToString();
     }
 
-    static void SetInterstitialCount(int value)
+    static void SetStatic(Type type, string name, object value)
     {
-        typeof(Admob).GetField("interstialCnt", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, value);
+        type.GetField(name, BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, value);
     }
 
     [Fact]
     public void StartKeepsTheFirstInstancePreloadsAdsAndInitialisesTheSdkOnce()
     {
+        // As at launch: the SDK is not initialised and has no listener and no video loaded.
+        SetStatic(typeof(Admob), "applovinIsIntialized", false);
+        SetStatic(typeof(AppLovin), "listener", null);
+        SetStatic(typeof(AppLovin), "rewardedLoaded", false);
         Admob before = Admob.Instance;
-        Admob first = NewAdmob();
+        Admob first = null;
+        Assert.Contains("onAppLovinEventReceived LOADEDREWARDED", Output(() => first = NewAdmob()));
         // The newest "Admob" holds no listener while the loaded ads are used up.
         new GameObject("Admob");
         AppLovin.ShowInterstitial();
@@ -67,7 +72,7 @@ public class AdmobTests
     public void EverySecondInterstitialCallShowsALoadedAdOrRequestsOne()
     {
         Admob admob = NewAdmob();
-        SetInterstitialCount(0);
+        SetStatic(typeof(Admob), "interstialCnt", 0);
 
         admob.showInterstitialAd();
         Assert.True(AppLovin.HasPreloadedInterstitial());
@@ -78,7 +83,7 @@ public class AdmobTests
         Assert.True(AppLovin.HasPreloadedInterstitial());
 
         // Past 11 the counter starts again at 1: the calls at 11 and 1 both only roll.
-        SetInterstitialCount(10);
+        SetStatic(typeof(Admob), "interstialCnt", 10);
         admob.showInterstitialAd();
         admob.showInterstitialAd();
         Assert.True(AppLovin.HasPreloadedInterstitial());
@@ -115,6 +120,8 @@ public class AdmobTests
         admob.OnRewardClosed += (sender, e) => closed++;
         admob.OnRewardAvailable += (sender, e) => available++;
 
+        // With no video shown, a failed load reports no close.
+        admob.onAppLovinEventReceived("LOADREWARDEDFAILED");
         Assert.True(admob.isRewardVideoAvailable());
         admob.showRewardVideo();
 
